@@ -1,0 +1,27 @@
+/*
+ * When tick is true, which the constructor sets by default, Awake deletes every PlayerPrefs key,
+ * and that clears the level unlock flags.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DeletePrefs : MonoBehaviour
+{
+    public bool tick;
+
+    public DeletePrefs()
+    {
+        tick = true;
+    }
+
+    public virtual void Awake()
+    {
+        bool b = true;
+        if ((tick == b)) 
+        {
+            Debug.Log("Deleting prefs");
+            PlayerPrefs.DeleteAll();
+        }
+    }
+}
