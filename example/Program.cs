@@ -153,6 +153,8 @@ static class Program
     // frames, and the button comes up.
     static void Press(GameObject go, Vector3 delta, float seconds)
     {
+        // New objects get Awake first, as at the start of the frame, since Awake can switch the
+        // collider on (an unlocked level button); the frame then finds none left to start.
         StartNew();
         if (!go.collider2D.enabled)
         {
