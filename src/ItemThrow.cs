@@ -19,6 +19,7 @@ public class ItemThrow : MonoBehaviour
     public virtual void Start()
     {
         startPoint = transform.position;
+        clickedPosition = startPoint;
     }
 
     public virtual void Update()
@@ -28,6 +29,7 @@ public class ItemThrow : MonoBehaviour
         {
             startTime = Time.time;
             clickedPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0f);
+            clickedPosition.z = (transform.position.z - Camera.main.transform.position.z);
             clickedPosition = Camera.main.ScreenToWorldPoint(clickedPosition);
         }
         // The Lerp fraction is the seconds since the click, and Lerp clamps it at 1. So the move

@@ -1,7 +1,7 @@
 /*
  * Chooses a sound from the tag of whatever this object collides with: File, Pin, Book, Laptop or
  * Phone. It sets that clip on the object's single AudioSource and plays it. After that it always
- * sets the pain clip and plays it, whatever the tag.
+ * plays the pain clip over it as a one-shot, whatever the tag.
  */
 using System;
 using UnityEngine;
@@ -62,9 +62,8 @@ public class MCollitionEnter : MonoBehaviour
                 }
             }
         }
-        // This runs for every collision, including untagged ones, and leaves pain as the source's
-        // clip when the handler returns.
-        audio.clip = pain;
-        audio.Play();
+        // This runs for every collision, including untagged ones. A one-shot leaves the tag's clip
+        // playing.
+        audio.PlayOneShot(pain);
     }
 }

@@ -237,6 +237,10 @@ public class JobTests
         var item = Add<ItemThrow>();
         item.transform.position = new Vector3(2, 1, 0);
         item.Start();
+        // No click yet: the item stays where it is.
+        Time.time = 0.5f;
+        item.Update();
+        Assert.Equal(new Vector3(2, 1, 0), item.transform.position);
         Time.time = 1;
         // The world point (6, 5).
         Input.mousePosition = new Vector3(640, 500, 0);
@@ -249,7 +253,8 @@ public class JobTests
         Assert.Equal(new Vector2(3, 2), (Vector2)item.transform.position);
         Time.time = 2.5f;
         item.Update();
-        Assert.Equal(new Vector2(6, 5), (Vector2)item.transform.position);
+        // On the item's own plane, not the camera's.
+        Assert.Equal(new Vector3(6, 5, 0), item.transform.position);
     }
 
     [Theory]
@@ -309,6 +314,7 @@ public class JobTests
             Hit(item, tag);
             Assert.Equal(clip, plain.audio.played.Last());
             Assert.Equal(new[] { clip, pained.pain }, pained.audio.played.TakeLast(2));
+            Time.time += 1;
         }
         Assert.Equal(new[] { item.file1 }, item.audio.played);
         Hit(plain, "Untagged");

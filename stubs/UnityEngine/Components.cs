@@ -60,11 +60,22 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        // Every clip this source played, in order.
+        // Every clip this source played and did not cut off, in order.
         public readonly List<AudioClip> played = new List<AudioClip>();
+        AudioClip started;
+        float startedAt = -1;
 
+        // Play restarts the source with its clip, so a clip that Play started in the same frame is
+        // cut off before it is heard. A one-shot plays over the source's clip.
         public void Play()
         {
+            if (started != null && startedAt == Time.time)
+            {
+                played.RemoveAt(played.LastIndexOf(started));
+                Console.WriteLine(gameObject.name + " cuts " + started);
+            }
+            started = clip;
+            startedAt = Time.time;
             PlayOneShot(clip);
         }
 
