@@ -17,8 +17,7 @@ public class DeletePrefs : MonoBehaviour
 
     public virtual void Awake()
     {
-        bool b = true;
-        if ((tick == b)) 
+        if (tick)
         {
             Debug.Log("Deleting prefs");
             PlayerPrefs.DeleteAll();

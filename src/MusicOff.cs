@@ -12,8 +12,7 @@ public class MusicOff : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool a = true;
-		if (x.muted == a) {
+		if (x.muted) {
 			rend.enabled = true;
 			other.enabled = true;
 		}
@@ -21,12 +20,11 @@ public class MusicOff : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool a = true;
 		if (!x.muted) {
 			AudioListener.pause = true;
 			x.muted = true;
 		} else {
-			if (x.muted == a) {
+			if (x.muted) {
 				AudioListener.pause = false;
 				rend.enabled = false;
 				other.enabled = false;

@@ -20,14 +20,13 @@ public class MusicOn : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool a = true;
 		if (!muted) {
 			AudioListener.pause = true;
 			rend.enabled = false;
 			other.enabled = false;
 			muted = true;
 		} else {
-			if (muted == a) {
+			if (muted) {
 				AudioListener.pause = false;
 				muted = false;
 			}
