@@ -16,7 +16,7 @@ public class Next : MonoBehaviour
 	public virtual void OnMouseOver()
 	{
 		if (Input.GetMouseButtonDown(0)) {
-			Debug.Log(RuntimeServices.op_Addition("level=", lvl));
+			Debug.Log("level=" + lvl);
 			Application.LoadLevel(lvl);
 		}
 	}
