@@ -19,68 +19,68 @@ public virtual void OnCollisionEnter2D(Collision2D coll)
 {
 if (coll.gameObject.tag == "Body")
 {
-GameObject b = null;
-foreach (ContactPoint2D ua in coll.contacts) //声明ua 
+GameObject effect = null;
+foreach (ContactPoint2D contact in coll.contacts) //声明contact 
 {
-b = (GameObject)UnityEngine.Object.Instantiate(blow, ua.point, Quaternion.identity); //在碰撞点生成爆炸预制体
+effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity); //在碰撞点生成爆炸预制体
 }
 UnityEngine.Object.Destroy(X.ball, 0.0001f); //移出小球（目的：防止重复加分）
-UnityEngine.Object.Destroy(b, 1); //销毁预制体
+UnityEngine.Object.Destroy(effect, 1); //销毁预制体
 i.itms -= 1; //每次击打后减少次数
-GameObject e;
-e = (GameObject)UnityEngine.Object.Instantiate(point10, new Vector2(9, 6), Quaternion.identity); //生成加10分预制体的位置
-UnityEngine.Object.Destroy(e, 1);
+GameObject popup;
+popup = (GameObject)UnityEngine.Object.Instantiate(point10, new Vector2(9, 6), Quaternion.identity); //生成加10分预制体的位置
+UnityEngine.Object.Destroy(popup, 1);
 a.Playanim2();//播放身体被击到的动画
 P.TPoints += 10;
 GameObject.Find("Score").guiText.text = string.Empty + P.TPoints;
 }//身体
 else if (coll.gameObject.tag == "Head")
 {
-GameObject f = null;
-foreach (ContactPoint2D ub in coll.contacts)
+GameObject effect = null;
+foreach (ContactPoint2D contact in coll.contacts)
 {
-f = (GameObject)UnityEngine.Object.Instantiate(blow, ub.point, Quaternion.identity);
+effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
 }
 UnityEngine.Object.Destroy(X.ball, 0.0001f);
-UnityEngine.Object.Destroy(f, 1);
+UnityEngine.Object.Destroy(effect, 1);
 i.itms -= 1;
-GameObject g;
-g = (GameObject)UnityEngine.Object.Instantiate(point30, new Vector2(9, 6), Quaternion.identity);
-UnityEngine.Object.Destroy(g, 1);
+GameObject popup;
+popup = (GameObject)UnityEngine.Object.Instantiate(point30, new Vector2(9, 6), Quaternion.identity);
+UnityEngine.Object.Destroy(popup, 1);
 a.Playanim1();
 P.TPoints += 30;
 GameObject.Find("Score").guiText.text = string.Empty + P.TPoints;
 }//头部
 else if (coll.gameObject.tag == "Leg")
 {
-GameObject h = null;
-foreach (ContactPoint2D uc in coll.contacts)
+GameObject effect = null;
+foreach (ContactPoint2D contact in coll.contacts)
 {
-h = (GameObject)UnityEngine.Object.Instantiate(blow, uc.point, Quaternion.identity);
+effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
 }
 UnityEngine.Object.Destroy(X.ball, 0.0001f);
-UnityEngine.Object.Destroy(h, 1);
+UnityEngine.Object.Destroy(effect, 1);
 i.itms -= 1;
-GameObject j;
-j = (GameObject)UnityEngine.Object.Instantiate(point10, new Vector2(9, 6), Quaternion.identity);
-UnityEngine.Object.Destroy(j, 1);
+GameObject popup;
+popup = (GameObject)UnityEngine.Object.Instantiate(point10, new Vector2(9, 6), Quaternion.identity);
+UnityEngine.Object.Destroy(popup, 1);
 a.Playanim3();
 P.TPoints += 10;
 GameObject.Find("Score").guiText.text = string.Empty + P.TPoints;
 }//腿
 else if (coll.gameObject.tag == "Foot")
 {
-GameObject k = null;
-foreach (ContactPoint2D ud in coll.contacts)
+GameObject effect = null;
+foreach (ContactPoint2D contact in coll.contacts)
 {
-k = (GameObject)UnityEngine.Object.Instantiate(blow, ud.point, Quaternion.identity);
+effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
 }
 UnityEngine.Object.Destroy(X.ball, 0.0001f);
-UnityEngine.Object.Destroy(k, 1);
+UnityEngine.Object.Destroy(effect, 1);
 i.itms -= 1;
-GameObject l;
-l = (GameObject)UnityEngine.Object.Instantiate(point40, new Vector2(9, 6), Quaternion.identity);
-UnityEngine.Object.Destroy(l, 1);
+GameObject popup;
+popup = (GameObject)UnityEngine.Object.Instantiate(point40, new Vector2(9, 6), Quaternion.identity);
+UnityEngine.Object.Destroy(popup, 1);
 a.Playanim4();
 P.TPoints += 40;
 GameObject.Find("Score").guiText.text = string.Empty + P.TPoints;
@@ -89,10 +89,10 @@ else if (coll.gameObject.tag == "Office")
 {
 UnityEngine.Object.Destroy(X.ball, 0.0001f);
 i.itms -= 1;
-GameObject m;
-m = (GameObject)UnityEngine.Object.Instantiate(pointneg, new Vector2(9, 6), Quaternion.identity);
+GameObject popup;
+popup = (GameObject)UnityEngine.Object.Instantiate(pointneg, new Vector2(9, 6), Quaternion.identity);
 P.TPoints -= 50;
-UnityEngine.Object.Destroy(m, 1);
+UnityEngine.Object.Destroy(popup, 1);
 a.Playanim5();
 GameObject.Find("Score").guiText.text = string.Empty + P.TPoints; //更新总分
 }//公司

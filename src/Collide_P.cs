@@ -45,20 +45,20 @@ public class Collide_P : MonoBehaviour
     {
         if ((coll.gameObject.tag == "Body"))
         {
-            GameObject b = null;
-            foreach (var ua in coll.contacts)
+            GameObject effect = null;
+            foreach (var contact in coll.contacts)
             {
-                // One effect is spawned per contact, and b is left holding the one from the last
-                // contact.
-                b = (GameObject)UnityEngine.Object.Instantiate(blow, ua.point, Quaternion.identity);
+                // One effect is spawned per contact, and effect is left holding the one from the
+                // last contact.
+                effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
             }
             // The tiny delay removes the thrown item almost at once after the hit.
             UnityEngine.Object.Destroy(X.ball, 0.0001f);
-            UnityEngine.Object.Destroy(b, 1);
+            UnityEngine.Object.Destroy(effect, 1);
             // Each body-part or Office hit uses up exactly one item from the shared count.
             i.itms -= 1;
-            var e = (GameObject)UnityEngine.Object.Instantiate(point30, new Vector2(9, 6), Quaternion.identity);
-            UnityEngine.Object.Destroy(e, 1);
+            var popup = (GameObject)UnityEngine.Object.Instantiate(point30, new Vector2(9, 6), Quaternion.identity);
+            UnityEngine.Object.Destroy(popup, 1);
             a.Playanim2();
             P.TPoints += 30;
             // Adding the total to String.Empty turns the number into the text of the GUIText on
@@ -69,16 +69,16 @@ public class Collide_P : MonoBehaviour
         {
             if ((coll.gameObject.tag == "Head"))
             {
-                GameObject f = null;
-                foreach (var ub in coll.contacts)
+                GameObject effect = null;
+                foreach (var contact in coll.contacts)
                 {
-                    f = (GameObject)UnityEngine.Object.Instantiate(blow, ub.point, Quaternion.identity);
+                    effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
                 }
                 UnityEngine.Object.Destroy(X.ball, 0.0001f);
-                UnityEngine.Object.Destroy(f, 1);
+                UnityEngine.Object.Destroy(effect, 1);
                 i.itms -= 1;
-                var g = (GameObject)UnityEngine.Object.Instantiate(point50, new Vector2(9, 6), Quaternion.identity);
-                UnityEngine.Object.Destroy(g, 1);
+                var popup = (GameObject)UnityEngine.Object.Instantiate(point50, new Vector2(9, 6), Quaternion.identity);
+                UnityEngine.Object.Destroy(popup, 1);
                 a.Playanim1();
                 P.TPoints += 50;
                 GameObject.Find("Score").guiText.text = (String.Empty + P.TPoints);
@@ -87,16 +87,16 @@ public class Collide_P : MonoBehaviour
             {
                 if ((coll.gameObject.tag == "Leg"))
                 {
-                    GameObject h = null;
-                    foreach (var uc in coll.contacts)
+                    GameObject effect = null;
+                    foreach (var contact in coll.contacts)
                     {
-                        h = (GameObject)UnityEngine.Object.Instantiate(blow, uc.point, Quaternion.identity);
+                        effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
                     }
                     UnityEngine.Object.Destroy(X.ball, 0.0001f);
-                    UnityEngine.Object.Destroy(h, 1);
+                    UnityEngine.Object.Destroy(effect, 1);
                     i.itms -= 1;
-                    var j = (GameObject)UnityEngine.Object.Instantiate(point30, new Vector2(9, 6), Quaternion.identity);
-                    UnityEngine.Object.Destroy(j, 1);
+                    var popup = (GameObject)UnityEngine.Object.Instantiate(point30, new Vector2(9, 6), Quaternion.identity);
+                    UnityEngine.Object.Destroy(popup, 1);
                     a.Playanim3();
                     P.TPoints += 30;
                     GameObject.Find("Score").guiText.text = (String.Empty + P.TPoints);
@@ -105,16 +105,16 @@ public class Collide_P : MonoBehaviour
                 {
                     if ((coll.gameObject.tag == "Foot"))
                     {
-                        GameObject k = null;
-                        foreach (var ud in coll.contacts)
+                        GameObject effect = null;
+                        foreach (var contact in coll.contacts)
                         {
-                            k = (GameObject)UnityEngine.Object.Instantiate(blow, ud.point, Quaternion.identity);
+                            effect = (GameObject)UnityEngine.Object.Instantiate(blow, contact.point, Quaternion.identity);
                         }
                         UnityEngine.Object.Destroy(X.ball, 0.0001f);
-                        UnityEngine.Object.Destroy(k, 1);
+                        UnityEngine.Object.Destroy(effect, 1);
                         i.itms -= 1;
-                        var l = (GameObject)UnityEngine.Object.Instantiate(point50, new Vector2(9, 6), Quaternion.identity);
-                        UnityEngine.Object.Destroy(l, 1);
+                        var popup = (GameObject)UnityEngine.Object.Instantiate(point50, new Vector2(9, 6), Quaternion.identity);
+                        UnityEngine.Object.Destroy(popup, 1);
                         a.Playanim4();
                         P.TPoints += 50;
                         GameObject.Find("Score").guiText.text = (String.Empty + P.TPoints);
@@ -127,9 +127,9 @@ public class Collide_P : MonoBehaviour
                             // spawns no blow effect.
                             UnityEngine.Object.Destroy(X.ball, 0.0001f);
                             i.itms -= 1;
-                            var m = (GameObject)UnityEngine.Object.Instantiate(pointneg, new Vector2(9, 6), Quaternion.identity);
+                            var popup = (GameObject)UnityEngine.Object.Instantiate(pointneg, new Vector2(9, 6), Quaternion.identity);
                             P.TPoints -= 10;
-                            UnityEngine.Object.Destroy(m, 1);
+                            UnityEngine.Object.Destroy(popup, 1);
                             a.Playanim5();
                             GameObject.Find("Score").guiText.text = (String.Empty + P.TPoints);
                         }

@@ -19,11 +19,11 @@ public class Demo : MonoBehaviour
 
     public virtual void Awake()
     {
-        var e = (GameObject)UnityEngine.Object.Instantiate(hand, new Vector2(-9.7f, -2), Quaternion.identity);
+        var handCopy = (GameObject)UnityEngine.Object.Instantiate(hand, new Vector2(-9.7f, -2), Quaternion.identity);
         a.animDemo();
         b.animDemo1();
         UnityEngine.Object.Destroy(lap, 1.5f);
-        UnityEngine.Object.Destroy(e, 2);
+        UnityEngine.Object.Destroy(handCopy, 2);
         UnityEngine.Object.Destroy(hand, 2);
     }
 }
