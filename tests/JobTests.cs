@@ -1,5 +1,5 @@
 /*
- * One test for each job in shared/JOBS.md, with the branches it rests on. Each test builds its
+ * One test for each job the scripts offer, with the branches it rests on. Each test builds its
  * objects as a scene would and sends the messages the engine sends. The stand-in engine's state
  * is static, so the tests run one at a time and each starts from a cleared scene.
  */
@@ -90,7 +90,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J1_ScreenButtonsLoadTheirSceneOnAClickOnly()
+    public void ScreenButtonsLoadTheirSceneOnAClickOnly()
     {
         var buttons = new (Type, object)[] { (typeof(ALoadscript), 3), (typeof(BackScene), 3), (typeof(BackScene5), 4), (typeof(CLoadscript), 2), (typeof(HomeLoad), 1), (typeof(Menu), "Menu") };
         foreach (var (type, scene) in buttons)
@@ -106,7 +106,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J2_EscapeGoesBackToStart()
+    public void EscapeGoesBackToStart()
     {
         var start = Add<GotoStart>();
         start.Update();
@@ -117,7 +117,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_EscapePausesOnce()
+    public void EscapePausesOnce()
     {
         var pause = Add<Pause>();
         Input.keyDown = KeyCode.Escape;
@@ -131,7 +131,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_GameOverRestartsAndQuits()
+    public void GameOverRestartsAndQuits()
     {
         var over = Add<GameOver>();
         over.aTexture = new Texture { name = "over" };
@@ -146,7 +146,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_LevelButtonsStayLockedUntilTheirFlagIsSaved()
+    public void LevelButtonsStayLockedUntilTheirFlagIsSaved()
     {
         string[] flags = { "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven" };
         for (var n = 2; n <= 11; n++)
@@ -169,7 +169,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_LevelSelectScreen()
+    public void LevelSelectScreen()
     {
         Click(Add<Level1>());
         Assert.Equal("Level1", Application.loadedLevelName);
@@ -190,7 +190,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_LastItemEndsTheLevelAndNextLoadsTheNextLevel()
+    public void LastItemEndsTheLevelAndNextLoadsTheNextLevel()
     {
         var item = Item(typeof(Collide_B));
         Items items = item.i;
@@ -213,7 +213,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J7_FlickTurnsTheDragIntoAForce()
+    public void FlickTurnsTheDragIntoAForce()
     {
         var drag = Add<Drag>();
         drag.Trigger = new AudioClip { name = "Trigger" };
@@ -232,7 +232,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_ThrownItemReachesTheClickOneSecondLater()
+    public void ThrownItemReachesTheClickOneSecondLater()
     {
         var item = Add<ItemThrow>();
         item.transform.position = new Vector3(2, 1, 0);
@@ -263,7 +263,7 @@ public class JobTests
     [InlineData(typeof(Collide_I), 30, 50, 20, 50, -20)]
     [InlineData(typeof(Collide_L), 10, 30, 10, 40, -50)]
     [InlineData(typeof(Collide_P), 30, 50, 30, 50, -10)]
-    public void J9_HitsScoreByTheTagHit(Type type, int body, int head, int leg, int foot, int office)
+    public void HitsScoreByTheTagHit(Type type, int body, int head, int leg, int foot, int office)
     {
         var item = Item(type);
         int[] points = { body, head, leg, foot, office };
@@ -297,7 +297,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J10_HitSoundsFollowTheTag()
+    public void HitSoundsFollowTheTag()
     {
         var plain = Add<CollitionEnter>();
         var pained = Add<MCollitionEnter>();
@@ -325,7 +325,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_BossReactions()
+    public void BossReactions()
     {
         var steve = Add<SteveAnimation>();
         var manager = Add<ManagerAnim>();
@@ -347,7 +347,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J12_DemoPlaysThenCleansUp()
+    public void DemoPlaysThenCleansUp()
     {
         var demo = Add<Demo>();
         demo.hand = new GameObject("hand");
@@ -366,7 +366,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J13_MusicToggle()
+    public void MusicToggle()
     {
         var on = Add<MusicOn>();
         var off = Add<MusicOff>();
@@ -393,7 +393,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J14_HelpPausesAndItsImageResumes()
+    public void HelpPausesAndItsImageResumes()
     {
         var help = Add<Help>();
         help.hlp = new Texture2D { name = "hlp" };
